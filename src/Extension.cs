@@ -39,13 +39,13 @@ namespace Plugin.Extension.LogEventSinks
 
             // Checked before the plain Error branch so an attached exception reaches the terminal
             // log; reversing the two would log errors without it.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
                 return;
@@ -57,8 +57,8 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Every level not handled above lands here, so Verbose, Debug, Warning and Fatal are
-            // all written as warnings, and a Fatal event's exception is dropped.
+            // Every level not handled above lands here, so Verbose, Debug and Warning are all
+            // written as warnings.
             PluginContext.Log.Warn(message);
         }
     }
